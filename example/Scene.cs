@@ -20,7 +20,7 @@ public class Scene
 {
 	public readonly GameObject root;
 	public readonly GameNavigationController navigation;
-	public GameObject pressed;
+	GameObject pressed;
 
 	public Scene()
 	{
