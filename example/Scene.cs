@@ -365,7 +365,7 @@ public class Scene
 		{
 			switch (words[0])
 			{
-				case "tap": Call(OnScreen(words[1]), "tap"); break;
+				case "tap": Call(OnScreen(words[1]), w => w.tap, true); break;
 				case "press": Press(OnScreen(words[1])); break;
 				case "release": Release(); break;
 				case "hold": Hold(OnScreen(words[1]), int.Parse(words[2])); break;
@@ -386,12 +386,12 @@ public class Scene
 	}
 
 	/// <summary>Calls the handler that the object's wiring names for a tap, press or release.</summary>
-	static void Call(GameObject go, string what)
+	static void Call(GameObject go, Func<Wiring, string> which, bool isButton = false)
 	{
 		Wiring wiring = go.GetComponent<Wiring>();
-		string handler = wiring == null ? null : (string)typeof(Wiring).GetField(what).GetValue(wiring);
+		string handler = wiring == null ? null : which(wiring);
 		if (handler != null) wiring.target.SendMessage(handler, go);
-		else if (what == "tap") throw new InvalidOperationException(go.name + " is not a button");
+		else if (isButton) throw new InvalidOperationException(go.name + " is not a button");
 	}
 
 	void Press(GameObject tool)
@@ -399,7 +399,7 @@ public class Scene
 		if (!Touchable(tool)) throw new InvalidOperationException(tool.name + " cannot be picked up");
 		pressed = tool;
 		tool.SendMessage("OnPress", true);
-		Call(tool, "press");
+		Call(tool, w => w.press);
 	}
 
 	void Release()
@@ -408,7 +408,7 @@ public class Scene
 		if (tool == null) throw new InvalidOperationException("no tool is held");
 		pressed = null;
 		tool.SendMessage("OnPress", false);
-		Call(tool, "release");
+		Call(tool, w => w.release);
 	}
 
 	/// <summary>Drags the held tool onto the target: trigger enter, stay for each physics step, exit.</summary>
