@@ -5,8 +5,7 @@ public GameObject soundOn;
 public GameObject soundOff;
 
 /// <summary>
-/// True means sound is on. It always starts true, even when Start finds the volume at 0, so in that
-/// case the first tap sets the volume to 0 again and sound only comes back on the second tap.
+/// True means sound is on. Start sets it false when it finds the volume at 0, so the first tap unmutes.
 /// </summary>
 private bool isPressed = true;
 
@@ -19,6 +18,7 @@ private bool isPressed = true;
 		{
 			soundOff.SetActive(true);
 			soundOn.SetActive(false);
+			isPressed = false;
 		}
 		else
 		{

@@ -61,12 +61,16 @@ public class CatalogueTests : GameTest
 	}
 
 	[Fact]
-	public void MainMenuStartedMutedShowsTheSoundOffIcon()
+	public void MainMenuStartedMutedShowsTheSoundOffIconAndUnmutesOnOneTap()
 	{
 		AudioListener.volume = 0;
 		scene.navigation.PushPanel(GameNavigationController.GameState.MainMenu);
 		Engine.RunFrame(0);
 		Assert.True(Find("SoundOff").activeSelf);
 		Assert.False(Find("SoundOn").activeSelf);
+
+		Play("tap Sound");
+		Assert.Equal(1, AudioListener.volume);
+		Assert.True(Find("SoundOn").activeSelf);
 	}
 }
