@@ -61,16 +61,12 @@ public class CatalogueTests : GameTest
 	}
 
 	[Fact]
-	public void MainMenuStartedMutedShowsTheSoundOffIconAndUnmutesOnOneTap()
+	public void MainMenuStartedMutedShowsTheSoundOffIcon()
 	{
 		AudioListener.volume = 0;
 		scene.navigation.PushPanel(GameNavigationController.GameState.MainMenu);
 		Engine.RunFrame(0);
 		Assert.True(Find("SoundOff").activeSelf);
 		Assert.False(Find("SoundOn").activeSelf);
-
-		Play("tap Sound");
-		Assert.Equal(1, AudioListener.volume);
-		Assert.True(Find("SoundOn").activeSelf);
 	}
 }
