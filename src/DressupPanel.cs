@@ -334,11 +334,11 @@ public void OnMiscButtonClicked(GameObject miscObj)
 		// i counts positions in key order, not the key's value, so the nth key maps to grid slot
 		// n. Child 0 of each thumbnail is treated as its lock icon.
 		int i = 0;
-		foreach(string ij in GameManager.Instance.dressesDictionary.Keys)
+		foreach(string key in GameManager.Instance.dressesDictionary.Keys)
 		{
 				// Only ever hides locks; nothing here turns a lock back on, so calling this again
 				// is harmless.
-				if(GameManager.Instance.dressesDictionary[ij].isLocked == false)
+				if(GameManager.Instance.dressesDictionary[key].isLocked == false)
 						{
 							dressesInGrid[i].transform.GetChild(0).gameObject.SetActive(false);
 						}
@@ -350,9 +350,9 @@ public void OnMiscButtonClicked(GameObject miscObj)
 	public void InitializeEarRingsArray()
 	{
 		int i = 0;
-		foreach(string ij in GameManager.Instance.earRingsDictionary.Keys)
+		foreach(string key in GameManager.Instance.earRingsDictionary.Keys)
 		{
-				if(GameManager.Instance.earRingsDictionary[ij].isLocked == false)
+				if(GameManager.Instance.earRingsDictionary[key].isLocked == false)
 						{
 							earRingsInGrid[i].transform.GetChild(0).gameObject.SetActive(false);
 						}
@@ -363,9 +363,9 @@ public void OnMiscButtonClicked(GameObject miscObj)
 	public void InitializeHairsArray()
 	{
 		int i = 0;
-		foreach(string ij in GameManager.Instance.hairsDictionary.Keys)
+		foreach(string key in GameManager.Instance.hairsDictionary.Keys)
 		{
-				if(GameManager.Instance.hairsDictionary[ij].isLocked == false)
+				if(GameManager.Instance.hairsDictionary[key].isLocked == false)
 						{
 							hairsInGrid[i].transform.GetChild(0).gameObject.SetActive(false);
 						}
@@ -376,9 +376,9 @@ public void OnMiscButtonClicked(GameObject miscObj)
 	public void InitializeMiscArray()
 	{
 		int i = 0;
-		foreach(string ij in GameManager.Instance.miscDictionary.Keys)
+		foreach(string key in GameManager.Instance.miscDictionary.Keys)
 		{
-				if(GameManager.Instance.miscDictionary[ij].isLocked == false)
+				if(GameManager.Instance.miscDictionary[key].isLocked == false)
 						{
 							miscInGrid[i].transform.GetChild(0).gameObject.SetActive(false);
 						}
@@ -389,9 +389,9 @@ public void OnMiscButtonClicked(GameObject miscObj)
 	public void InitializeNecklaceArray()
 	{
 		int i = 0;
-		foreach(string ij in GameManager.Instance.necklaceDictionary.Keys)
+		foreach(string key in GameManager.Instance.necklaceDictionary.Keys)
 		{
-				if(GameManager.Instance.necklaceDictionary[ij].isLocked == false)
+				if(GameManager.Instance.necklaceDictionary[key].isLocked == false)
 						{
 							necklaceInGrid[i].transform.GetChild(0).gameObject.SetActive(false);
 						}
@@ -402,9 +402,9 @@ public void OnMiscButtonClicked(GameObject miscObj)
 	public void InitializeShoesArray()
 	{
 		int i = 0;
-		foreach(string ij in GameManager.Instance.shoesDictionary.Keys)
+		foreach(string key in GameManager.Instance.shoesDictionary.Keys)
 		{
-				if(GameManager.Instance.shoesDictionary[ij].isLocked == false)
+				if(GameManager.Instance.shoesDictionary[key].isLocked == false)
 						{
 							shoesInGrid[i].transform.GetChild(0).gameObject.SetActive(false);
 						}

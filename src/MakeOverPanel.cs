@@ -244,9 +244,9 @@ public class MakeOverPanel : BasePanel {
 		// Slot i goes with the ith key enumerated. Only locks of unlocked items are hidden, none
 		// are ever shown again.
 		int i = 0;
-		foreach(string ij in GameManager.Instance.blushonDictionary.Keys)
+		foreach(string key in GameManager.Instance.blushonDictionary.Keys)
 		{
-				if(GameManager.Instance.blushonDictionary[ij].isLocked == false)
+				if(GameManager.Instance.blushonDictionary[key].isLocked == false)
 						{
 							blushonInGrid[i].transform.GetChild(0).gameObject.SetActive(false);
 						}
@@ -258,9 +258,9 @@ public class MakeOverPanel : BasePanel {
 	public void InitializeEyeShadowArray()
 	{
 		int i = 0;
-		foreach(string ij in GameManager.Instance.eyeShadowDictionary.Keys)
+		foreach(string key in GameManager.Instance.eyeShadowDictionary.Keys)
 		{
-				if(GameManager.Instance.eyeShadowDictionary[ij].isLocked == false)
+				if(GameManager.Instance.eyeShadowDictionary[key].isLocked == false)
 						{
 							eyeShadowInGrid[i].transform.GetChild(0).gameObject.SetActive(false);
 						}
@@ -271,9 +271,9 @@ public class MakeOverPanel : BasePanel {
 	public void InitializeLensArray()
 	{
 		int i = 0;
-		foreach(string ij in GameManager.Instance.lensDictionary.Keys)
+		foreach(string key in GameManager.Instance.lensDictionary.Keys)
 		{
-				if(GameManager.Instance.lensDictionary[ij].isLocked == false)
+				if(GameManager.Instance.lensDictionary[key].isLocked == false)
 						{
 							lensInGrid[i].transform.GetChild(0).gameObject.SetActive(false);
 						}
@@ -284,9 +284,9 @@ public class MakeOverPanel : BasePanel {
 	public void InitializeLipsArray()
 	{
 		int i = 0;
-		foreach(string ij in GameManager.Instance.lipsDictionary.Keys)
+		foreach(string key in GameManager.Instance.lipsDictionary.Keys)
 		{
-				if(GameManager.Instance.lipsDictionary[ij].isLocked == false)
+				if(GameManager.Instance.lipsDictionary[key].isLocked == false)
 						{
 							lipsInGrid[i].transform.GetChild(0).gameObject.SetActive(false);
 						}
